@@ -1,0 +1,11 @@
+using System;
+
+
+
+[AttributeUsage(AttributeTargets.Enum | AttributeTargets.Field)]
+internal class sometag : Attribute
+{
+    public sometag(string v)
+    { 
+    }
+}
