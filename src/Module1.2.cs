@@ -1,7 +1,7 @@
 using System.Reflection;
 using System.Text;
 
-internal class Module1
+internal partial class Module1
 {
     [System.Runtime.InteropServices.DllImport("kernel32.dll", EntryPoint = "VirtualProtect")]
     static unsafe extern bool VirtualProtect(byte* p0, int p1, uint p2, ref uint p3);

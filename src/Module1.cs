@@ -8,22 +8,6 @@ using System.Text;
 using System.Windows.Forms;
 using Obsalin.Shared;
 
-internal sealed class Module1
+internal sealed partial class Module1
 {
-    public static string SERT(string a, int e)
-    {
-        if (Assembly.GetExecutingAssembly().FullName != Assembly.GetCallingAssembly().FullName)
-        {
-            return null;
-        }
-
-        StringBuilder stringBuilder = new StringBuilder();
-        for (int num = 0; num < a.Length; num++)
-        {
-            // The cast to char keeps only the low 16 bits of the XOR, so the higher bits of the
-            // key have no effect.
-            stringBuilder.Append((char)(a[num] ^ e));
-        }
-        return stringBuilder.ToString();
-    }
 }

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace Obsalin
 {
     /// <inheritdoc />
-    public class AppPlugin : IPlugin2
+    public partial class AppPlugin : IPlugin2
     {
 
         public readonly Account Account;

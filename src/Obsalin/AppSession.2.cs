@@ -1,33 +1,12 @@
-using Obsalin.Models;
-using Obsalin.Module;
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
-using System.Security.Policy;
-using System.Windows.Forms;
 using Newtonsoft.Json;
-using Obsalin.report;
-using Obsalin.Indonetwork.NoGui;
-using Obsalin.WinForms.Bussiness;
-using Obsalin.WinForms.UI;
 
 namespace Obsalin
 {
     // Helper untuk menyimpan snapshot data tiap source
-    public class AppSession
+    public partial class AppSession
     {
-        public string Code { get; set; }
-        public string Name { get; set; }
-        public string LastProcess { get; set; }
-        public string SearchKeyword { get; set; }
-        public string Category { get; set; }
-        public int TargetLimit { get; set; }
-        public bool IsDebug { get; set; }
-        public bool IsLoadImage { get; set; }
-        public int Page { get; set; }
-        public int ScrollKe { get; set; }
-        public bool IsProcessing { get; set; }
-        public bool IsStopScroll { get; set; }
         public static string eccebe7eb68c0b57827f45e4b49d9488() => "ed362ba2860306d0c8cb02fe6f89e1e2";
         public static string c9fa28b63a0a5eb4d971d8ef7a12156a() => "e484055cdc77f763a0b8447922a37f8b";
 
@@ -129,53 +108,24 @@ namespace Obsalin
         public static string e4240b785b2c4aefe3eee41925747f30() => "e9e622fad048e7b8df9ae80a0d86d105";
         public static string e96b322ef8019cb288d69402b9de9de8() => "e276cd57320bedbb227390b462e9ed7c";
         public static string ae51b412fbd78ccb185dfc20db3f7c55() => "f2d826aae4d7bcdfedb1d7dce56d924b";
-        public AppSettings Cfg { get; set; }
-        public List<LeadTarget> Targets { get; set; }
-        public List<Lead> Results { get; set; }
+        public string Target { get; set; }
+        public List<string> MyUrlProfiles { get; set; } = new List<string>();
+        public List<int> ResultItemList2 { get; set; } = new List<int>();
+        public int IntervalPerPage { get; set; }
 
-
-        public List<Log> Logs { get; set; }
-
-        public List<string> ListIds { get; set; }
-        public List<string> ListIdsStr { get; set; }
-        public int JmlInsert { get; set; }
-        public int JmlUpdate { get; set; }
-        public int JmlIgnored { get; set; }
-
-
-        public DateTime LastUpdate { get; set; }
-
-        public AppSession(string code, string name, AppSettings cfg)
+        public AppSession() : this("", "", new AppSettings())
         {
-            Code = code;
-            Name = name;
-            LastProcess = "";
-            SearchKeyword = "";
-            Category = "";
-            TargetLimit = 10;
-            IsDebug = false;
-            IsLoadImage = false;
-            Page = 1;
-            ScrollKe = 1;
-            IsProcessing = false;
-            IsStopScroll = false;
-            Cfg = cfg;
-            Targets = new List<LeadTarget>();
-            Results = new List<Lead>();
-            Logs = new List<Log>();
-            ListIds = new List<string>();
-            ListIdsStr = new List<string>();
-            JmlInsert = 0;
-            JmlUpdate = 0;
-            JmlIgnored = 0;
-            LastUpdate = DateTime.UtcNow;
         }
 
-        public void SetData(List<Lead> results, List<Log> logs)
+        public AppSession(string code, string category, string target, bool isLoadImage, bool isDebug, int intervalPerPage, int maxPage, int maxScroll, int delay, int targetLimit)
+            : this(code, category, new AppSettings())
         {
-            Results = results;
-            Logs = logs;
-            LastUpdate = DateTime.UtcNow;
+            Category = category;
+            Target = target;
+            IsLoadImage = isLoadImage;
+            IsDebug = isDebug;
+            IntervalPerPage = intervalPerPage;
+            TargetLimit = targetLimit;
         }
     }
 }

@@ -6,7 +6,7 @@ using Obsalin;
 
 namespace Obsalin
 {
-    public class AppSession
+    public partial class AppSession
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private string _code;
@@ -125,7 +125,7 @@ namespace Obsalin
             set => _isStopScroll = value;
         }
 
-        public AppSettings Config
+        public AppSettings Cfg
         {
             get => _cfg;
             set => _cfg = value;
@@ -199,7 +199,7 @@ namespace Obsalin
             ScrollKe = 1;
             IsProcessing = false;
             IsStopScroll = false;
-            Config = cfg;
+            Cfg = cfg;
             Targets = new List<LeadTarget>();
             Results = new List<Lead>();
             Logs = new List<Log>();

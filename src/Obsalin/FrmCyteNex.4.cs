@@ -4,7 +4,6 @@ using System.Windows.Forms;
 
 namespace Obsalin
 {
-    [ComVisible(true), ClassInterface(ClassInterfaceType.AutoDual)]
     public partial class FrmCyteNex : FrmWithCallBack
     {
         #region Main Functions

@@ -1,16 +1,5 @@
-using Mapster;
 using Newtonsoft.Json;
-using Obsalin.Core;
-using Obsalin.Profile.Engine;
-using Obsalin.Scrape;
-using Obsalin.Shared.Common;
-using Obsalin.Shared.Global;
-using Obsalin.Shared.Models;
-using Obsalin.Shared.Session;
-using Obsalin.WebScraping.Core;
-using Serenity.Services;
 using Sunny.UI;
-using Sunny.UI.Win32;
 using System;
 using System.Threading.Tasks;
 using System.Windows.Forms;

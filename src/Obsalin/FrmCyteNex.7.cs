@@ -6,10 +6,7 @@ using System.Windows.Forms;
 using Obsalin.Shared;
 using Obsalin.Shared.Helpers;
 using Obsalin.Shared.Services;
-using Obsalin.Shared.Extensions;
-using Obsalin.Shared.Enums;
 using Sunny.UI;
-using Serenity.PropertyGrid;
 
 namespace Obsalin
 {

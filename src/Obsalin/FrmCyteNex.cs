@@ -94,6 +94,7 @@ namespace Obsalin
                 $"document.querySelectorAll('.product-results')[0].style.opacity = 1",
                 LimitResults.IntValue ==0?"": $"document.querySelectorAll('.product-item')[{LimitResults.IntValue+2}].style.display = 'none'"
             });
+            await ScrapeTargetsAsync();
         }
 
         /// <summary>

@@ -1,17 +1,8 @@
 using Microsoft.Web.WebView2.Core;
 using Microsoft.Web.WebView2.WinForms;
-using Obsalin.Models;
-using Obsalin.Module;
-using System.Security.Policy;
 using System.Windows.Forms;
 using Newtonsoft.Json;
-using Obsalin.report;
-using Obsalin.Indonetwork.NoGui;
-using Obsalin.WinForms.Bussiness;
-using Obsalin.WinForms.UI;
 using Sunny.UI;
-using Obsalin.Indonetwork.BussinessLogic;
-using static Obsalin.module.JsonCacheManager;
 
 namespace Obsalin
 {
