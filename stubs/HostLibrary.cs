@@ -405,19 +405,18 @@ namespace Obsalin.Shared
         public ObsalinBrowserConfig Cfg { get; }
         public Microsoft.Web.WebView2.WinForms.WebView2 WebView { get; } = new Microsoft.Web.WebView2.WinForms.WebView2 { Dock = DockStyle.Fill };
         public WebView2DevToolsContext Driver { get; private set; }
-        public PageResponse Response => new PageResponse(WebView.CoreWebView2?.Profile.Responses ?? new Dictionary<string, string>());
+        public PageResponse Response => new PageResponse(WebView.CoreWebView2.Profile.Responses);
 
         public event Action BrowserInitiated;
         public event Action BrowserReady;
         public event Action DriverInitiated;
         public event EventHandler<ObsalinEventArgs> ResponseFiltered;
 
-        /// <summary>Makes the browser, then opens the configured page.</summary>
+        /// <summary>Starts the browser, then opens the configured page.</summary>
         public Task InitBrowser() => init ?? (init = InitCoreAsync());
 
         private async Task InitCoreAsync()
         {
-            WebView.CoreWebView2 = new CoreWebView2();
             BrowserInitiated?.Invoke();
             await LoadAsync(Cfg.OpeningUrl);
             BrowserReady?.Invoke();
@@ -450,7 +449,7 @@ namespace Obsalin.Shared
             if (Driver != null) ResponseFiltered?.Invoke(this, new ObsalinEventArgs());
         }
 
-        public Task<string> GetSourceAsync() => Task.FromResult(WebView.CoreWebView2?.DocumentSource ?? "");
+        public Task<string> GetSourceAsync() => Task.FromResult(WebView.CoreWebView2.DocumentSource);
 
         public Task<int> GetNavigationCountAsync() => Task.FromResult(navigations);
 
@@ -470,7 +469,7 @@ namespace Obsalin.Shared
             if (await IsCaptcha()) await ReloadPageAsync();
         }
 
-        public Task ReloadPageAsync() => LoadAsync(WebView.CoreWebView2?.Address);
+        public Task ReloadPageAsync() => LoadAsync(WebView.CoreWebView2.Address);
 
         /// <summary>Stays on the page it has and catches its response again.</summary>
         public Task StayActiveAndCatchResponseAsync() => ReloadPageAsync();

@@ -111,15 +111,12 @@ namespace Microsoft.Web.WebView2.WinForms
             BackColor = Color.White;
         }
 
-        public CoreWebView2 CoreWebView2 { get; internal set; }
+        public CoreWebView2 CoreWebView2 { get; } = new CoreWebView2();
 
         public Uri Source
         {
-            get => Uri.TryCreate(CoreWebView2?.Address, UriKind.Absolute, out Uri uri) ? uri : null;
-            set
-            {
-                if (CoreWebView2 != null) _ = CoreWebView2.LoadAsync(value?.ToString()).ContinueWith(t => Invalidate());
-            }
+            get => Uri.TryCreate(CoreWebView2.Address, UriKind.Absolute, out Uri uri) ? uri : null;
+            set => _ = CoreWebView2.LoadAsync(value?.ToString()).ContinueWith(t => Invalidate());
         }
 
         public void Stop()
@@ -129,7 +126,7 @@ namespace Microsoft.Web.WebView2.WinForms
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
-            TextRenderer.DrawText(e.Graphics, CoreWebView2?.Address ?? "", Font, new Point(4, 4), Color.Gray);
+            TextRenderer.DrawText(e.Graphics, CoreWebView2.Address, Font, new Point(4, 4), Color.Gray);
         }
     }
 }

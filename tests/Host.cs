@@ -1,0 +1,82 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Obsalin;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Obsalin.Tests
+{
+    /// <summary>Plays the host program: loads the plug-in into a menu window and pumps its messages.</summary>
+    internal sealed class Host : IDisposable
+    {
+        public readonly AppPlugin Plugin;
+        public readonly FrmMenu Menu = new FrmMenu();
+
+        public Host(string folder = null, string code = "t1", string id = "7")
+        {
+            App.PathSessions = (folder ?? NewFolder()) + Path.DirectorySeparatorChar;
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            Plugin = new AppPlugin(new Account { Code = code, Id = id }, Menu);
+            FrmTemplate window = Plugin.PluginForm();
+            window.TopLevel = false;
+            window.Dock = DockStyle.Fill;
+            Menu.Controls.Add(window);
+            window.Show();
+            Menu.Show();
+            Until(() => Page.IsReady());
+        }
+
+        public FrmCyteNex Page => Plugin.FrmPlugin;
+
+        public static string NewFolder() => Path.Combine(Path.GetTempPath(), "obsalin-tests", Guid.NewGuid().ToString("N"));
+
+        public static void Until(Func<bool> condition, int ms = 20000)
+        {
+            var watch = Stopwatch.StartNew();
+            while (!condition() && watch.ElapsedMilliseconds < ms)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+            Assert.True(condition(), "timed out");
+        }
+
+        public static void Pump(int ms) => Until(() => false is false && Stopwatch.StartNew() != null && Sleep(ms), ms + 1000);
+
+        private static bool Sleep(int ms)
+        {
+            var watch = Stopwatch.StartNew();
+            while (watch.ElapsedMilliseconds < ms)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+            return true;
+        }
+
+        public T Get<T>(string name) => (T)Field(name).GetValue(Page);
+
+        public void Set(string name, object value) => Field(name).SetValue(Page, value);
+
+        public object Call(string name, params object[] args) =>
+            typeof(FrmCyteNex).GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(Page, args);
+
+        public void Click(string button) => Call(button + "_Click", Page, EventArgs.Empty);
+
+        private static FieldInfo Field(string name) =>
+            typeof(FrmCyteNex).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
+            ?? typeof(FrmWithCallBack).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+
+        public void Dispose()
+        {
+            Plugin.Stop();
+            Menu.Close();
+            Menu.Dispose();
+        }
+    }
+}
