@@ -1,10 +1,14 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Reflection;
+using System.Threading.Tasks;
 using System.Threading;
 using System.Windows.Forms;
+using Newtonsoft.Json.Linq;
 using Obsalin;
+using Obsalin.Shared;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -46,18 +50,17 @@ namespace Obsalin.Tests
             Assert.True(condition(), "timed out");
         }
 
-        public static void Pump(int ms) => Until(() => false is false && Stopwatch.StartNew() != null && Sleep(ms), ms + 1000);
+        public AppSession Session => Get<AppSession>("Session");
 
-        private static bool Sleep(int ms)
-        {
-            var watch = Stopwatch.StartNew();
-            while (watch.ElapsedMilliseconds < ms)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-            return true;
-        }
+        public AxBrowser Browser => Get<AxBrowser>("Browser");
+
+        public AxScrape Result => Get<AxScrape>("Result");
+
+        public string[] LogLines => ((ListBox)Get<AxLog>("Log").Controls[0]).Items.Cast<string>().ToArray();
+
+        public JObject Store => JObject.Parse(File.ReadAllText(App.PathSessions + "host.json"));
+
+        public void Wait(Task task) => Until(() => task.IsCompleted);
 
         public T Get<T>(string name) => (T)Field(name).GetValue(Page);
 
