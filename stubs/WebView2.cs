@@ -81,7 +81,7 @@ namespace Microsoft.Web.WebView2.Core
                     var request = new HttpRequestMessage(HttpMethod.Get, uri);
                     string cookie = Profile.Cookies.GetCookieHeader(uri);
                     if (cookie != "") request.Headers.Add("Cookie", cookie);
-                    using (var response = await Http.SendAsync(request))
+                    using (var response = await Http.SendAsync(request).ConfigureAwait(false))
                     {
                         if (response.Headers.TryGetValues("Set-Cookie", out var setCookies))
                             foreach (string setCookie in setCookies)
@@ -89,7 +89,7 @@ namespace Microsoft.Web.WebView2.Core
                                 Profile.Cookies.SetCookies(uri, setCookie);
                                 Profile.Hosts.Add(new Uri(uri.GetLeftPart(UriPartial.Authority)));
                             }
-                        DocumentSource = await response.Content.ReadAsStringAsync();
+                        DocumentSource = await response.Content.ReadAsStringAsync().ConfigureAwait(false);
                     }
                 }
                 catch (Exception ex) when (ex is HttpRequestException || ex is TaskCanceledException)
