@@ -87,6 +87,7 @@ namespace Obsalin.Tests
                 host.Get<UICheckBox>("IsDebug").Checked = true;
                 host.Get<UICheckBox>("IsLoadImages").Checked = true;
                 Assert.True(host.Session.IsDebug);
+                Assert.True(host.Session.IsLoadImage);
                 Assert.True(host.Browser.Cfg.IsDebug);
                 Assert.True(host.Browser.Cfg.IsAllowImages);
             }
