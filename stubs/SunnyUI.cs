@@ -175,9 +175,7 @@ namespace Sunny.UI
 
         public void ExpandAll() => tree.ExpandAll();
 
-        private IEnumerable<TreeNode> Checked() => All(tree.Nodes).Where(n => n.Checked);
-
-        private static IEnumerable<TreeNode> All(TreeNodeCollection nodes) => nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(All(n.Nodes)));
+        private IEnumerable<TreeNode> Checked() => Obsalin.Shared.Helpers.TreeviewHelper.Descendants(tree.Nodes).Where(n => n.Checked);
 
         protected override void OnDropDown(EventArgs e)
         {

@@ -44,13 +44,7 @@ namespace WebView2.DevTools.Dom
 
     public class DevToolsProfiler
     {
-        public bool IsStarted { get; private set; }
-
-        public Task StartAsync()
-        {
-            IsStarted = true;
-            return Task.CompletedTask;
-        }
+        public Task StartAsync() => Task.CompletedTask;
     }
 
     public class DevToolsPage
