@@ -58,7 +58,15 @@ namespace Obsalin.Tests
 
         public string[] LogLines => ((ListBox)Get<AxLog>("Log").Controls[0]).Items.Cast<string>().ToArray();
 
-        public JObject Store => JObject.Parse(File.ReadAllText(App.PathSessions + "host.json"));
+        /// <summary>The host's store; read again while the page's timer is writing it.</summary>
+        public JObject Store
+        {
+            get
+            {
+                try { return JObject.Parse(File.ReadAllText(App.PathSessions + "host.json")); }
+                catch (Newtonsoft.Json.JsonReaderException) { Thread.Sleep(10); return Store; }
+            }
+        }
 
         public void Wait(Task task) => Until(() => task.IsCompleted);
 

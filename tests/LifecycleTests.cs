@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Obsalin.Shared;
 using Sunny.UI;
@@ -53,6 +54,20 @@ namespace Obsalin.Tests
                 Assert.True(host.Get<UIButton>("BtnProses").Enabled);
                 Assert.Single(host.Store["Activities"]);
             }
+        }
+
+        [Fact]
+        public void AFailedOpeningIsKeptInTheOpeningLog()
+        {
+            string folder = Host.NewFolder();
+            Directory.CreateDirectory(folder);
+            File.WriteAllText(Path.Combine(folder, "host.json"), "{");
+            App.PathSessions = folder + Path.DirectorySeparatorChar;
+            FrmCyteNex page = new AppPlugin(new Account { Code = "t1", Id = "7" }, new FrmMenu()).FrmPlugin;
+            var lstLog = (ListBox)typeof(FrmWithCallBack).GetField("lstLog", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(page);
+            Assert.False(page.IsReady());
+            Assert.Single(lstLog.Items);
+            page.Dispose();
         }
 
         [Fact]

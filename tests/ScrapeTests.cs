@@ -18,7 +18,10 @@ namespace Obsalin.Tests
             using (var host = new Host())
             {
                 host.Get<UITextBox>("LimitResults").Text = "4";
+                AxBrowser opening = host.Browser;
                 host.Click("BtnProses");
+                Assert.True(opening.WebView.IsDisposed);
+                Assert.Single(host.Get<UISplitContainer>("MainContainer").Panel1.Controls);
                 Assert.True(host.Session.IsProcessing);
                 Assert.Contains(host.LogLines, l => l.EndsWith(" 4"));
                 Host.Until(() => Stopped(host));
@@ -27,6 +30,28 @@ namespace Obsalin.Tests
                 host.Click("BtnProses");
                 Assert.NotSame(first, host.Session);
                 Assert.True(host.Session.IsProcessing);
+                Host.Until(() => Stopped(host));
+            }
+        }
+
+        [Fact]
+        public void StartWithAllAsTheLimitRunsWithNoLimit()
+        {
+            using (var host = new Host())
+            {
+                host.Get<UIComboTreeView>("SaveToList").Text = "Leads";
+                host.Get<UITextBox>("LimitResults").Text = "All";
+                host.Call("BtnProses_ClickAsync", host.Page, EventArgs.Empty);
+                Assert.DoesNotContain(host.LogLines, l => l.Contains("CurrentStateMenu"));
+                Assert.Equal(0, host.Session.TargetLimit);
+                Assert.True(host.Session.IsProcessing);
+                Host.Until(() => Stopped(host));
+                AppSession first = host.Session;
+
+                host.Get<UITextBox>("LimitResults").Text = "All";
+                host.Click("BtnProses");
+                Assert.NotSame(first, host.Session);
+                Assert.Equal(0, host.Session.TargetLimit);
                 Host.Until(() => Stopped(host));
             }
         }

@@ -50,24 +50,26 @@ namespace Obsalin
                     {
                         this.AddLog("", "", true);
                         this.StopScrape();
+                        return;
                     }
                     await Task.Delay(1000);
                     step = 4;
                     foreach (HtmlElement item in targetNodes)
                     {
-                        if (this.Session.Targets.Count < this.Session.TargetLimit)
+                        if (this.Session.TargetLimit == 0 || this.Session.Targets.Count < this.Session.TargetLimit)
                         {
                             await item.EvaluateFunctionAsync("", Array.Empty<object>());
                             await Task.Delay(50);
                             step = 5;
                             HtmlElement[] linkNodes = await item.XPathAsync(cTargetName);
+                            if (linkNodes.Length == 0) continue;
                             if (linkNodes.Length > 0)
                             {
                                 if (flag)
                                 {
                                     foreach (HtmlElement linkNode in linkNodes)
                                     {
-                                        if (this.Session.Targets.Count < this.Session.TargetLimit)
+                                        if (this.Session.TargetLimit == 0 || this.Session.Targets.Count < this.Session.TargetLimit)
                                         {
                                             target.Name = await linkNode.GetInnerTextAsync();
                                             target.Url = await linkNode.GetAttributeAsync("\uF645\uF65F\uF648\uF64B");
@@ -128,7 +130,7 @@ namespace Obsalin
                         return;
                     }
                     step = 11;
-                    if (this.Session.Targets.Count < this.Session.TargetLimit)
+                    if (this.Session.TargetLimit == 0 || this.Session.Targets.Count < this.Session.TargetLimit)
                     {
                         step = 12;
                         HtmlElement[] pageNodes = await Sunny.UI.CollectionsEx.Last<HtmlElement>(nextNodes).XPathAsync(cNextPageLink);

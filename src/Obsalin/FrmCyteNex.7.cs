@@ -31,7 +31,7 @@ namespace Obsalin
                 currentStateMenu = 3;
                 // update session yang akan disimpan pada browser page
                 Session.Category = Category.Text;
-                Session.TargetLimit = Convert.ToInt32(LimitResults.Text);
+                Session.TargetLimit = LimitResults.IntValue;
                 Session.IsDebug = IsDebug.Checked;
                 Session.IsLoadImage = IsLoadImages.Checked;
 
@@ -56,7 +56,7 @@ namespace Obsalin
 
                 //update variable setting session dari yg baru diatas
                 Session.Category = Category.Text;
-                Session.TargetLimit = Convert.ToInt32(LimitResults.Text);
+                Session.TargetLimit = LimitResults.IntValue;
 
                 var listWithChecked = TreeviewHelper.Descendants(SaveToList.Nodes).Where(n => n.Checked);
                 Session.ListIds = listWithChecked.Select(n => n.Name).ToList();
@@ -108,7 +108,7 @@ namespace Obsalin
             }
             catch (Exception ex)
             {
-
+                BtnProses.Enabled = true;
                 AddLog($"[CurrentStateMenu:{currentStateMenu}] → {ex.Message}", nameof(BtnProses_ClickAsync), true);
             }
         }

@@ -92,7 +92,7 @@ namespace Obsalin
                 this.RndSleeping(5871, 7185),
                 this.RndSleeping(5871, 7185),
                 $"document.querySelectorAll('.product-results')[0].style.opacity = 1",
-                LimitResults.IntValue ==0?"": $"document.querySelectorAll('.product-item')[{LimitResults.IntValue+2}].style.display = 'none'"
+                LimitResults.IntValue ==0?"": $"document.querySelectorAll('.product-item').forEach((e, i) => {{ if (i >= {LimitResults.IntValue+2}) e.style.display = 'none'; }})"
             });
             await ScrapeTargetsAsync();
         }
