@@ -62,7 +62,6 @@ namespace Obsalin
                             await Task.Delay(50);
                             step = 5;
                             HtmlElement[] linkNodes = await item.XPathAsync(cTargetName);
-                            if (linkNodes.Length == 0) continue;
                             if (linkNodes.Length > 0)
                             {
                                 if (flag)
@@ -96,6 +95,10 @@ namespace Obsalin
                                 }
                                 target.Name = await linkNodes[0].GetInnerTextAsync();
                                 target.Url = await linkNodes[0].GetAttributeAsync("뷘뷂뷕뷖");
+                            }
+                            else
+                            {
+                                continue;
                             }
                             step = 7;
                             string extId = Sunny.UI.CollectionsEx.Last<string>(global::Extensions.Split(target.Url, "쭡", StringSplitOptions.None));
