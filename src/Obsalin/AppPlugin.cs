@@ -8,7 +8,55 @@ using Obsalin.Shared;
 
 namespace Obsalin
 {
-    public partial class AppPlugin : IPlugin2
+    /// <inheritdoc />
+    public class AppPlugin : IPlugin2
     {
+
+        public readonly Account Account;
+
+        public readonly FrmCyteNex FrmPlugin;
+
+        public readonly FrmTemplate FrmTemplate;
+
+        public AppPlugin(Account account, dynamic frmMenu)
+        {
+            Account = account;
+            // The worker form is built first because the template form takes it as an argument.
+            FrmPlugin = new FrmCyteNex(account, frmMenu);
+            FrmTemplate = new FrmTemplate(account, frmMenu, FrmPlugin);
+        }
+
+        /// <inheritdoc />
+        public string Name()
+        {
+            // Joins the account code and id around a one-character string from SERT, so each
+            // account gets its own name.
+            return Account.Code + global::Module1.SERT("賿", 1199017170) + Account.Id;
+        }
+
+        /// <inheritdoc />
+        public FrmTemplate PluginForm()
+        {
+            return FrmTemplate;
+        }
+
+        /// <inheritdoc />
+        public async Task Start()
+        {
+            // No await here, so this runs synchronously and the task completes when Start returns.
+            FrmPlugin.Start();
+        }
+
+        /// <inheritdoc />
+        public void Stop()
+        {
+            ((Form)FrmPlugin).Close();
+        }
+
+        /// <inheritdoc />
+        public void ResetCount()
+        {
+            FrmPlugin.ResetCount();
+        }
     }
 }
