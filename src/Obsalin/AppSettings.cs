@@ -4,74 +4,74 @@ namespace Obsalin
     {
         public string PhoneFormat
         {
-            get => this.bt;
-            set => this.bt = value;
+            get => this._phoneFormat;
+            set => this._phoneFormat = value;
         }
 
         public string FilterPhoneInitial
         {
-            get => this.bu;
-            set => this.bu = value;
+            get => this._filterPhoneInitial;
+            set => this._filterPhoneInitial = value;
         }
 
         public string Username
         {
-            get => this.bv;
-            set => this.bv = value;
+            get => this._username;
+            set => this._username = value;
         }
 
         public string Password
         {
-            get => this.bw;
-            set => this.bw = value;
+            get => this._password;
+            set => this._password = value;
         }
 
         public bool IsSaveOnlyHasPhone
         {
-            get => this.bx;
-            set => this.bx = value;
+            get => this._isSaveOnlyHasPhone;
+            set => this._isSaveOnlyHasPhone = value;
         }
 
         public int IntervalListMin
         {
-            get => this.bz;
-            set => this.bz = value;
+            get => this._intervalListMin;
+            set => this._intervalListMin = value;
         }
 
         public int IntervalListMax
         {
-            get => this.ca;
-            set => this.ca = value;
+            get => this._intervalListMax;
+            set => this._intervalListMax = value;
         }
 
         public int IntervalNextPageMin
         {
-            get => this.cb;
-            set => this.cb = value;
+            get => this._intervalNextPageMin;
+            set => this._intervalNextPageMin = value;
         }
 
         public int IntervalNextPageMax
         {
-            get => this.cc;
-            set => this.cc = value;
+            get => this._intervalNextPageMax;
+            set => this._intervalNextPageMax = value;
         }
 
         public int IntervalDetailMin
         {
-            get => this.cd;
-            set => this.cd = value;
+            get => this._intervalDetailMin;
+            set => this._intervalDetailMin = value;
         }
 
         public int IntervalDetailMax
         {
-            get => this.ce;
-            set => this.ce = value;
+            get => this._intervalDetailMax;
+            set => this._intervalDetailMax = value;
         }
 
         public string FilterUrls
         {
-            get => this.cf;
-            set => this.cf = value;
+            get => this._filterUrls;
+            set => this._filterUrls = value;
         }
 
         public AppSettings()
@@ -91,39 +91,39 @@ namespace Obsalin
         }
 
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private string bt;
+        private string _phoneFormat;
 
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private string bu;
+        private string _filterPhoneInitial;
 
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private string bv;
+        private string _username;
 
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private string bw;
+        private string _password;
 
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private bool bx;
+        private bool _isSaveOnlyHasPhone;
 
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private int bz;
+        private int _intervalListMin;
 
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private int ca;
+        private int _intervalListMax;
 
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private int cb;
+        private int _intervalNextPageMin;
 
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private int cc;
+        private int _intervalNextPageMax;
 
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private int cd;
+        private int _intervalDetailMin;
 
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private int ce;
+        private int _intervalDetailMax;
 
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private string cf;
+        private string _filterUrls;
     }
 }

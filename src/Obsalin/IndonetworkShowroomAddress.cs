@@ -13,38 +13,38 @@ namespace Obsalin
 		/// only the properties visible.
 		/// </summary>
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private string da;
+		private string _pincode;
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private string db;
+		private string _addressLine1;
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private string dc;
+		private string _addressLine2;
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private string dd;
+		private string _locality;
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private string de;
+		private string _city;
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private string df;
+		private string _state;
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private string dg;
+		private string _latitude;
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private string dh;
+		private string _longitude;
 
 		public string Pincode
 		{
 			get
 			{
-				return da;
+				return _pincode;
 			}
 			set
 			{
-				da = value;
+				_pincode = value;
 			}
 		}
 
@@ -52,11 +52,11 @@ namespace Obsalin
 		{
 			get
 			{
-				return db;
+				return _addressLine1;
 			}
 			set
 			{
-				db = value;
+				_addressLine1 = value;
 			}
 		}
 
@@ -64,11 +64,11 @@ namespace Obsalin
 		{
 			get
 			{
-				return dc;
+				return _addressLine2;
 			}
 			set
 			{
-				dc = value;
+				_addressLine2 = value;
 			}
 		}
 
@@ -76,11 +76,11 @@ namespace Obsalin
 		{
 			get
 			{
-				return dd;
+				return _locality;
 			}
 			set
 			{
-				dd = value;
+				_locality = value;
 			}
 		}
 
@@ -88,11 +88,11 @@ namespace Obsalin
 		{
 			get
 			{
-				return de;
+				return _city;
 			}
 			set
 			{
-				de = value;
+				_city = value;
 			}
 		}
 
@@ -100,11 +100,11 @@ namespace Obsalin
 		{
 			get
 			{
-				return df;
+				return _state;
 			}
 			set
 			{
-				df = value;
+				_state = value;
 			}
 		}
 
@@ -116,11 +116,11 @@ namespace Obsalin
 		{
 			get
 			{
-				return dg;
+				return _latitude;
 			}
 			set
 			{
-				dg = value;
+				_latitude = value;
 			}
 		}
 
@@ -128,11 +128,11 @@ namespace Obsalin
 		{
 			get
 			{
-				return dh;
+				return _longitude;
 			}
 			set
 			{
-				dh = value;
+				_longitude = value;
 			}
 		}
 	}

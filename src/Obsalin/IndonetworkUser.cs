@@ -4,11 +4,11 @@ namespace Obsalin
     {
         public IndonetworkUserData data
         {
-            get => this.cg;
-            set => this.cg = value;
+            get => this._data;
+            set => this._data = value;
         }
 
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private IndonetworkUserData cg;
+        private IndonetworkUserData _data;
     }
 }

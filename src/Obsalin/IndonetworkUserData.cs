@@ -4,137 +4,137 @@ namespace Obsalin
     {
         public string about
         {
-            get => this.ch;
-            set => this.ch = value;
+            get => this._about;
+            set => this._about = value;
         }
 
         public bool anonymous
         {
-            get => this.ci;
-            set => this.ci = value;
+            get => this._anonymous;
+            set => this._anonymous = value;
         }
 
         public bool has_phone
         {
-            get => this.cj;
-            set => this.cj = value;
+            get => this._hasPhone;
+            set => this._hasPhone = value;
         }
 
         public int id
         {
-            get => this.ck;
-            set => this.ck = value;
+            get => this._id;
+            set => this._id = value;
         }
 
         public IndonetworkUserImages[] images
         {
-            get => this.cl;
-            set => this.cl = value;
+            get => this._images;
+            set => this._images = value;
         }
 
         public bool is_banned
         {
-            get => this.cm;
-            set => this.cm = value;
+            get => this._isBanned;
+            set => this._isBanned = value;
         }
 
         public bool is_business
         {
-            get => this.cn;
-            set => this.cn = value;
+            get => this._isBusiness;
+            set => this._isBusiness = value;
         }
 
         public bool is_phone_visible
         {
-            get => this.co;
-            set => this.co = value;
+            get => this._isPhoneVisible;
+            set => this._isPhoneVisible = value;
         }
 
         public string lang
         {
-            get => this.cp;
-            set => this.cp = value;
+            get => this._lang;
+            set => this._lang = value;
         }
 
         public object locations
         {
-            get => this.cq;
-            set => this.cq = value;
+            get => this._locations;
+            set => this._locations = value;
         }
 
         public string name
         {
-            get => this.cr;
-            set => this.cr = value;
+            get => this._name;
+            set => this._name = value;
         }
 
         public bool name_provided
         {
-            get => this.cs;
-            set => this.cs = value;
+            get => this._nameProvided;
+            set => this._nameProvided = value;
         }
 
         public string phone
         {
-            get => this.ct;
-            set => this.ct = value;
+            get => this._phone;
+            set => this._phone = value;
         }
 
         public IndonetworkShowroomAddress showroom_address
         {
-            get => this.cu;
-            set => this.cu = value;
+            get => this._showroomAddress;
+            set => this._showroomAddress = value;
         }
 
         public string verification_status
         {
-            get => this.cv;
-            set => this.cv = value;
+            get => this._verificationStatus;
+            set => this._verificationStatus = value;
         }
 
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private string ch;
+        private string _about;
 
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private bool ci;
+        private bool _anonymous;
 
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private bool cj;
+        private bool _hasPhone;
 
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private int ck;
+        private int _id;
 
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private IndonetworkUserImages[] cl;
+        private IndonetworkUserImages[] _images;
 
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private bool cm;
+        private bool _isBanned;
 
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private bool cn;
+        private bool _isBusiness;
 
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private bool co;
+        private bool _isPhoneVisible;
 
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private string cp;
+        private string _lang;
 
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private object cq;
+        private object _locations;
 
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private string cr;
+        private string _name;
 
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private bool cs;
+        private bool _nameProvided;
 
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private string ct;
+        private string _phone;
 
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private IndonetworkShowroomAddress cu;
+        private IndonetworkShowroomAddress _showroomAddress;
 
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private string cv;
+        private string _verificationStatus;
     }
 }

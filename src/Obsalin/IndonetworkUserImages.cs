@@ -9,26 +9,26 @@ namespace Obsalin
 	public class IndonetworkUserImages
 	{
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private string cw;
+		private string _externalId;
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private int cx;
+		private int _height;
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private long cy;
+		private long _id;
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private string cz;
+		private string _url;
 
 		public string external_id
 		{
 			get
 			{
-				return cw;
+				return _externalId;
 			}
 			set
 			{
-				cw = value;
+				_externalId = value;
 			}
 		}
 
@@ -36,11 +36,11 @@ namespace Obsalin
 		{
 			get
 			{
-				return cx;
+				return _height;
 			}
 			set
 			{
-				cx = value;
+				_height = value;
 			}
 		}
 
@@ -51,11 +51,11 @@ namespace Obsalin
 		{
 			get
 			{
-				return cy;
+				return _id;
 			}
 			set
 			{
-				cy = value;
+				_id = value;
 			}
 		}
 
@@ -63,11 +63,11 @@ namespace Obsalin
 		{
 			get
 			{
-				return cz;
+				return _url;
 			}
 			set
 			{
-				cz = value;
+				_url = value;
 			}
 		}
 	}
