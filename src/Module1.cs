@@ -11,7 +11,7 @@ using Obsalin.Shared;
 internal sealed class Module1
 {
     [System.Runtime.InteropServices.DllImport("kernel32.dll", EntryPoint = "VirtualProtect")]
-    static unsafe extern bool VirtualProtect(byte* p0, int p1, uint p2, ref uint p3);
+    static unsafe extern bool VirtualProtect(byte* lpAddress, int dwSize, uint flNewProtect, ref uint lpflOldProtect);
 
     /// <summary>
     /// Returns null when called from any other assembly, so only code inside this assembly gets the

@@ -50,7 +50,7 @@ namespace Obsalin
         /// <inheritdoc />
         public void Stop()
         {
-            ((Form)FrmPlugin).Close();
+            FrmPlugin.Close();
         }
 
         /// <inheritdoc />

@@ -10,7 +10,7 @@ namespace Obsalin
         public async Task ScrapeTargetsAsync()
         {
             int step = 0;
-            bool flag = true;
+            bool isFirstItem = true;
             DataList target = new DataList();
             try
             {
@@ -64,7 +64,7 @@ namespace Obsalin
                             HtmlElement[] linkNodes = await item.XPathAsync(cTargetName);
                             if (linkNodes.Length > 0)
                             {
-                                if (flag)
+                                if (isFirstItem)
                                 {
                                     foreach (HtmlElement linkNode in linkNodes)
                                     {
@@ -91,7 +91,7 @@ namespace Obsalin
                                             }
                                         }
                                     }
-                                    flag = false;
+                                    isFirstItem = false;
                                 }
                                 target.Name = await linkNodes[0].GetInnerTextAsync();
                                 target.Url = await linkNodes[0].GetAttributeAsync("뷘뷂뷕뷖");

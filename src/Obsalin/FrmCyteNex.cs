@@ -8,35 +8,35 @@ namespace Obsalin
 {
     public partial class FrmCyteNex : FrmWithCallBack
     {
-        private string GetCategoryId(string Category)
+        private string GetCategoryId(string category)
         {
-            string Result = "";
-            switch (Category)
+            string categoryId = "";
+            switch (category)
             {
                 case string c when c == Module1.SERT("", 373053830):
-                    Result = Module1.SERT("", 1021862162);
+                    categoryId = Module1.SERT("", 1021862162);
                     break;
                 case string c when c == Module1.SERT("", 2045202941):
-                    Result = Module1.SERT("", 1557841207);
+                    categoryId = Module1.SERT("", 1557841207);
                     break;
                 case string c when c == Module1.SERT("秇禥禤秇禣", 223838176):
-                    Result = Module1.SERT("", 495773658);
+                    categoryId = Module1.SERT("", 495773658);
                     break;
                 case string c when c == Module1.SERT("嘪噦噠嘗嘞側嘜側噦嘞噼噳嘞嘞", 427249748):
-                    Result = Module1.SERT("", 1439702066);
+                    categoryId = Module1.SERT("", 1439702066);
                     break;
                 case string c when c == Module1.SERT("䷷䷸䷭䷸䷮䯿䶜䷸䷮", 1725385695):
-                    Result = Module1.SERT("", 560623903);
+                    categoryId = Module1.SERT("", 560623903);
                     break;
                 case string c when c == Module1.SERT("", 1779818617):
-                    Result = Module1.SERT("﹟﹄﹗﹘\uFE1B﹕︙﹛﹙﹔﹟﹚\uFE53\uFE1B﹕﹙﹛﹛﹃﹘﹟﹕﹗﹂﹟﹙﹘", 132316726);
+                    categoryId = Module1.SERT("﹟﹄﹗﹘\uFE1B﹕︙﹛﹙﹔﹟﹚\uFE53\uFE1B﹕﹙﹛﹛﹃﹘﹟﹕﹗﹂﹟﹙﹘", 132316726);
                     break;
                 case string c when c == Module1.SERT("霎靾霈霉韠酯震酯霈霉靾", 950571343):
-                    Result = Module1.SERT("⊚⊁⊒⊝⋞⊐⋜⊐⊆⊟⊇⊆⊁⊖⋞⊒⊁⊇", 8200947);
+                    categoryId = Module1.SERT("⊚⊁⊒⊝⋞⊐⋜⊐⊆⊟⊇⊆⊁⊖⋞⊒⊁⊇", 8200947);
                     break;
             }
 
-            return Result;
+            return categoryId;
         }
         public void ShowWaiting(int inSecond)
         {

@@ -106,10 +106,10 @@ namespace Obsalin
                 Session.Cfg.IsSaveOnlyHasPhone = IsSaveOnlyHasPhone.Checked;
                 Session.Cfg.IntervalListMin = Convert.ToInt32(IntervalListMin.Text);
                 Session.Cfg.IntervalListMax = Convert.ToInt32(IntervalListMax.Text);
-                Session.Cfg.IntervalNextPageMin = Convert.ToInt32(IntervalNextPageMin.Text); ;
-                Session.Cfg.IntervalNextPageMax = Convert.ToInt32(IntervalNextPageMax.Text); ;
-                Session.Cfg.IntervalDetailMin = Convert.ToInt32(IntervalDetailMin.Text); ;
-                Session.Cfg.IntervalDetailMax = Convert.ToInt32(IntervalDetailMax.Text); ;
+                Session.Cfg.IntervalNextPageMin = Convert.ToInt32(IntervalNextPageMin.Text);
+                Session.Cfg.IntervalNextPageMax = Convert.ToInt32(IntervalNextPageMax.Text);
+                Session.Cfg.IntervalDetailMin = Convert.ToInt32(IntervalDetailMin.Text);
+                Session.Cfg.IntervalDetailMax = Convert.ToInt32(IntervalDetailMax.Text);
                 Session.Cfg.FilterUrls = FilterUrls.Text;
 
                 Session.LastUpdate = DateTime.Now;
